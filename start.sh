@@ -1,0 +1,16 @@
+#!/usr/bin/env bash
+# Builds the tool and the stand-ins, starts the stand-in service, lays PosData/Down.pos and the
+# stand-in front-end (as MILELOR.Cloud.POS.exe, or the name given as $1) into the tool's folder,
+# and runs the tool under Mono. Needs a display (DISPLAY, or run it inside xvfb-run).
+set -e
+cd "$(dirname "$0")"
+for p in src stubs/PosService stubs/PosFront; do dotnet build -c Release -v q -nologo "$p" >/dev/null; done
+app=src/bin/Release/net48
+mkdir -p "$app/PosData"
+[ -f "$app/PosData/Down.pos" ] || : > "$app/PosData/Down.pos"
+cp stubs/PosFront/bin/Release/net48/PosFront.exe "$app/${1:-MILELOR.Cloud.POS.exe}"
+mono stubs/PosService/bin/Release/net48/PosService.exe http://127.0.0.1:8724/Service.svc &
+service=$!
+trap 'kill $service' EXIT
+sleep 1
+cd "$app" && mono MILELOR.Cloud.DownLoad.exe

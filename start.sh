@@ -4,11 +4,12 @@
 # and runs the tool under Mono. Needs a display (DISPLAY, or run it inside xvfb-run).
 set -e
 cd "$(dirname "$0")"
-for p in src stubs/PosService stubs/PosFront; do dotnet build -c Release -v q -nologo "$p" >/dev/null; done
+for p in src stubs/PosService; do dotnet build -c Release -v q -nologo "$p" >/dev/null; done
 app=src/bin/Release/net48
 mkdir -p "$app/PosData"
 [ -f "$app/PosData/Down.pos" ] || : > "$app/PosData/Down.pos"
-cp stubs/PosFront/bin/Release/net48/PosFront.exe "$app/${1:-MILELOR.Cloud.POS.exe}"
+front="$app/${1:-MILELOR.Cloud.POS.exe}"
+[ -f "$front" ] || cc -O2 -o "$front" stubs/PosFront/PosFront.c
 mono stubs/PosService/bin/Release/net48/PosService.exe http://127.0.0.1:8724/Service.svc &
 service=$!
 trap 'kill $service' EXIT

@@ -289,7 +289,7 @@ namespace MILELOR.Cloud.DownLoad
                         Login();
                     };
                     Thread thread = new Thread(threadStart);
-                    thread.IsBackground = true;
+                    thread.IsBackground = false;
                     // STA is needed because Login opens FrmDownBigData with ShowDialog on this
                     // thread.
                     thread.SetApartmentState(ApartmentState.STA);

@@ -31,17 +31,7 @@ namespace Tests
 
         private static string Item(string itemNo)
         {
-            return Query(Db, "SELECT item_name FROM bi_t_item_info WHERE item_no = '" + itemNo + "'").Rows[0][0].ToString();
-        }
-
-        private static void Update(string sql)
-        {
-            using (var conn = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + Db))
-            using (var cmd = new Mono.Data.Sqlite.SqliteCommand(sql, conn))
-            {
-                conn.Open();
-                cmd.ExecuteNonQuery();
-            }
+            return Query(Db, "SELECT item_name FROM bi_t_item_info WHERE item_no = @p0", itemNo).Rows[0][0].ToString();
         }
 
         [Fact]
@@ -57,7 +47,7 @@ namespace Tests
             Assert.Equal("1", BizCommon.GetZipType());
 
             // second run: only 6903 changed since; the service now packs nothing
-            Update("UPDATE bi_t_item_info SET item_name = 'LOCAL'");
+            Query(Db, "UPDATE bi_t_item_info SET item_name = @p0", "LOCAL");
             JObject data = Data;
             JToken row = data["tables"][0]["rows"].First(r => (string)r["item_no"] == "6903");
             row["changed"] = lastTime + 1;

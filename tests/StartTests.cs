@@ -140,7 +140,7 @@ namespace Tests
             string dir = Folder("MILELOR.Cloud.POS.exe");
             string db = Path.Combine(dir, "PosData", "Down.pos");
             // a row from before, which mode "0" wipes before the download
-            Query(db, "CREATE TABLE bi_t_item_info (item_no, item_name, item_clsno, sale_price, PRIMARY KEY (item_no)); INSERT INTO bi_t_item_info VALUES ('JUNK', '', '', 0)");
+            Query(db, "CREATE TABLE bi_t_item_info (item_no, item_name, item_clsno, sale_price, PRIMARY KEY (item_no)); INSERT INTO bi_t_item_info VALUES (@p0, @p1, @p2, @p3)", "JUNK", "", "", 0);
             Process tool = Start(dir, "mono", "MILELOR.Cloud.DownLoad.exe");
             Xdo("search --sync --name ^Form1$ windowactivate --sync");
             System.Threading.Thread.Sleep(1000); // until the window takes keys
@@ -158,9 +158,9 @@ namespace Tests
 
             Assert.Equal(new[] { "6901", "6902", "6903", "6904", "6905" },
                 Query(db, "SELECT item_no FROM bi_t_item_info ORDER BY item_no").Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString()));
-            Assert.Equal("1001", Query(db, "SELECT sys_value FROM sys_systemparam WHERE sys_id = 'StoreId'").Rows[0][0]);
-            Assert.Equal("0001", Query(db, "SELECT sys_value FROM sys_systemparam WHERE sys_id = 'LastUseBranchNo'").Rows[0][0]);
-            Assert.Equal(1, Query(db, "SELECT * FROM sys_systemparam WHERE sys_id = '1005'").Rows.Count);
+            Assert.Equal("1001", Query(db, "SELECT sys_value FROM sys_systemparam WHERE sys_id = @p0", "StoreId").Rows[0][0]);
+            Assert.Equal("0001", Query(db, "SELECT sys_value FROM sys_systemparam WHERE sys_id = @p0", "LastUseBranchNo").Rows[0][0]);
+            Assert.Equal(1, Query(db, "SELECT * FROM sys_systemparam WHERE sys_id = @p0", "1005").Rows.Count);
             Assert.Contains("下载完成", LogText(dir));
         }
     }

@@ -77,11 +77,13 @@ namespace Tests
             ParamHelper.SetParamAfterLogin(result, args);
         }
 
-        public static DataTable Query(string db, string sql)
+        public static DataTable Query(string db, string sql, params object[] values)
         {
             using (SqliteConnection conn = new SqliteConnection("Data Source=" + db))
             using (SqliteCommand cmd = new SqliteCommand(sql, conn))
             {
+                for (int i = 0; i < values.Length; i++)
+                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
                 conn.Open();
                 DataTable table = new DataTable();
                 using (SqliteDataReader reader = cmd.ExecuteReader())

@@ -44,11 +44,11 @@ namespace Tests
             return process;
         }
 
-        private static string Xdo(string args)
+        private static string Xdo(string args, bool check = true)
         {
-            Process xdo = Process.Start(new ProcessStartInfo("xdotool", args) { UseShellExecute = false, RedirectStandardOutput = true });
+            Process xdo = Process.Start(new ProcessStartInfo("xdotool", args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
             string output = xdo.StandardOutput.ReadToEnd().Trim();
-            Assert.True(xdo.WaitForExit(15000) && xdo.ExitCode == 0, "xdotool " + args);
+            Assert.True(xdo.WaitForExit(15000) && (xdo.ExitCode == 0 || !check), "xdotool " + args);
             return output;
         }
 
@@ -60,7 +60,7 @@ namespace Tests
             Process tool = Start(dir, "mono", "MILELOR.Cloud.DownLoad.exe");
             WaitFor(() => LogText(dir).Contains("提示：" + message), message);
             // xdotool's search can't match Chinese titles; the message box is the active window
-            WaitFor(() => Xdo("getactivewindow getwindowname") == "提示", "the message box");
+            WaitFor(() => Xdo("getactivewindow getwindowname", false) == "提示", "the message box");
             Xdo("key Return");
             WaitFor(() => tool.HasExited, "the tool to end after: " + message);
             Assert.DoesNotContain("本系统是否是win10", LogText(dir));

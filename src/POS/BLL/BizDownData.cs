@@ -50,7 +50,8 @@ namespace MILELOR.Cloud.POS.BLL
                             : string.Concat(table.columns.Except(exists, StringComparer.OrdinalIgnoreCase)
                                 .Select(p => "ALTER TABLE " + DbHelper.Quote(table.name) + " ADD COLUMN " + DbHelper.Quote(p) + ";"));
                         if (sql.Length > 0)
-                            DbHelper.Command(conn, sql).ExecuteNonQuery();
+                            using (SqliteCommand cmd = DbHelper.Command(conn, sql))
+                                cmd.ExecuteNonQuery();
                     }
                     tran.Commit();
                 }

@@ -25,10 +25,6 @@ namespace MILELOR.Cloud.DownLoad
         public FrmDownBigData()
         {
             InitializeComponent();
-            // Disabling the cross-thread check lets the download task below set the label, the
-            // progress bar, the dialog result and close the form from a worker thread. The form
-            // relies on this and does not marshal those calls to the UI thread.
-            Control.CheckForIllegalCrossThreadCalls = false;
 
             if (Model.SysPara.Trade == PosTrade.Restaurant)
             {
@@ -57,7 +53,7 @@ namespace MILELOR.Cloud.DownLoad
             try
             {
                 // Only exceptions thrown while creating or starting the task reach the catch
-                // below. Exceptions thrown inside the task body are not caught here.
+                // below. Exceptions thrown inside the task body are handled by the continuation.
                 Task task = new Task(() =>
                 {
                     if (mode != "1")
@@ -92,10 +88,10 @@ namespace MILELOR.Cloud.DownLoad
                     // checked only afterwards.
                     Result resultImg = bizdowndata.GetImgData(prgDown, Model.SysPara.svrAddr, Model.SysPara.Key, Model.SysPara.softid.ToStringEx(), zipType);
 
-                    if (downValid == "1")
+                    if (downValid == "1" && resultType.bResult)
                     {
                         // Resets the one-time flag so the next run does not repeat the full
-                        // download. The reset happens whether or not the download succeeded.
+                        // download. A failed download keeps it, so the next run tries again.
                         BizSystem.SaveValue(new Model.Sys_systemParam()
                         {
                             softid = 0,
@@ -103,31 +99,46 @@ namespace MILELOR.Cloud.DownLoad
                             sys_id = "down_valid"
                         });
                     }
-                    if (!resultType.bResult)
+                    // The message, the dialog result and Close run on the UI thread. BeginInvoke
+                    // queues them there even while the window is still being made (Mono raises
+                    // Load then, and its Invoke would run them here).
+                    EndInvoke(BeginInvoke(new Action(() =>
                     {
-                        MessageBoxEx.Show(this, resultType.errMsg, resultType.sErrCode, false);
-                        // A login time of 0 means there is no recorded previous login. In that
-                        // case a failure returns No. A failure after an earlier login still
-                        // returns Yes.
-                        if (logintime == 0)
+                        if (!resultType.bResult)
                         {
-                            this.DialogResult = System.Windows.Forms.DialogResult.No;
+                            MessageBoxEx.Show(this, resultType.errMsg, resultType.sErrCode, false);
+                            // A login time of 0 means there is no recorded previous login. In that
+                            // case a failure returns No. A failure after an earlier login still
+                            // returns Yes.
+                            if (logintime == 0)
+                            {
+                                this.DialogResult = System.Windows.Forms.DialogResult.No;
+                            }
+                            else
+                            {
+                                this.DialogResult = System.Windows.Forms.DialogResult.Yes;
+                            }
+                            this.Close();
                         }
                         else
                         {
-                            this.DialogResult = System.Windows.Forms.DialogResult.Yes;
+                            // The compression setting is saved only when the server reports a
+                            // different one, so the next request uses it.
+                            if (zipType != resultType.zipType) BizCommon.SaveZipType(resultType.zipType);
+                            this.DialogResult = DialogResult.Yes;
+                            this.Close();
                         }
-                        this.Close();
-                    }
-                    else
-                    {
-                        // The compression setting is saved only when the server reports a
-                        // different one, so the next request uses it.
-                        if (zipType != resultType.zipType) BizCommon.SaveZipType(resultType.zipType);
-                        this.DialogResult = DialogResult.Yes;
-                        this.Close();
-                    }
+                    })));
                 });
+                task.ContinueWith(t =>
+                {
+                    Log.DownLoadLog("下载数据出错，出错原因：" + t.Exception.GetBaseException());
+                    BeginInvoke(new Action(() =>
+                    {
+                        MessageBoxEx.Show(this, "下载数据出错", "", false);
+                        Close();
+                    }));
+                }, TaskContinuationOptions.OnlyOnFaulted);
                 task.Start();
             }
             catch (Exception ex)

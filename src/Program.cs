@@ -75,9 +75,9 @@ namespace MILELOR.Cloud.DownLoad
                 appMutex = null;
             }
         }
-        public static void Application_ThreadException(object sender, EventArgs e)
+        public static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
         {
-            Log.DownLoadLog("程序出现异常退出，异常信息为ThreadException：" + Utils.ToStringEx(e));
+            Log.DownLoadLog("程序出现异常退出，异常信息为ThreadException：" + Utils.ToStringEx(e.Exception));
         }
 
         /// <summary>

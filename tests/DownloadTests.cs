@@ -16,6 +16,10 @@ namespace Tests
         private static DialogResult Download(bool closeMessage = false)
         {
             DialogResult result = DialogResult.None;
+            // with the cross-thread check on (as under a debugger on Windows), which the dialog
+            // must neither need off nor turn off
+            bool check = Control.CheckForIllegalCrossThreadCalls;
+            Control.CheckForIllegalCrossThreadCalls = true;
             Thread thread = new Thread(() =>
             {
                 using (FrmDownBigData form = new FrmDownBigData())
@@ -26,6 +30,8 @@ namespace Tests
             if (closeMessage)
                 CloseMessageBox();
             Assert.True(thread.Join(30000), "the download dialog stays open");
+            Assert.True(Control.CheckForIllegalCrossThreadCalls, "the dialog turned the cross-thread check off");
+            Control.CheckForIllegalCrossThreadCalls = check;
             return result;
         }
 
@@ -76,8 +82,11 @@ namespace Tests
         {
             Login();
             StopService();
+            BizSystem.SaveValue(new Sys_systemParam { sys_id = "down_valid", sys_value = "1" });
             Assert.Equal(DialogResult.No, Download(true));
             Assert.Contains("提示：服务调用失败", LogText(Dir));
+            // the full download that failed is asked for again next time
+            Assert.Equal("1", BizSystem.GetValue("down_valid"));
             BizSysParam.SaveValue(new Sys_systemParam { sys_id = "1005", sys_value = "1764547200" });
             Assert.Equal(DialogResult.Yes, Download(true));
         }

@@ -61,9 +61,36 @@ namespace Tests
             WaitFor(() => LogText(dir).Contains("提示：" + message), message);
             // xdotool's search can't match Chinese titles; the message box is the active window
             WaitFor(() => Xdo("getactivewindow getwindowname", false) == "提示", "the message box");
-            Xdo("key Return");
-            WaitFor(() => tool.HasExited, "the tool to end after: " + message);
+            Ended(tool, "key Return", "the tool to end after: " + message);
             Assert.DoesNotContain("本系统是否是win10", LogText(dir));
+        }
+
+        /// <summary>
+        /// Sends the input until the tool ends: under Mono a window can be found, and even be
+        /// active, before it takes input, and input that comes before is lost.
+        /// </summary>
+        private static void Ended(Process tool, string input, string what)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!tool.HasExited)
+            {
+                Assert.True(watch.ElapsedMilliseconds < 20000, "timed out waiting for " + what);
+                Xdo(input, false);
+                tool.WaitForExit(1000);
+            }
+        }
+
+        /// <summary>
+        /// The tool's login window once it is active (under Mono it is mapped, and so made active,
+        /// only once its Load has run): a window named Form1 that was not there before the tool
+        /// started, as another test's login window may still be.
+        /// </summary>
+        private static string LoginWindow(string before)
+        {
+            string id = null;
+            WaitFor(() => (id = Xdo("getactivewindow", false)) != "" && !before.Split('\n').Contains(id)
+                && Xdo("getwindowname " + id, false) == "Form1", "the login window");
+            return id;
         }
 
         public override void Dispose()
@@ -126,12 +153,10 @@ namespace Tests
         public void CloseButtonEndsTheProgram()
         {
             string dir = Folder("MILELOR.Cloud.POS.exe");
+            string before = Xdo("search --name ^Form1$", false);
             Process tool = Start(dir, "mono", "MILELOR.Cloud.DownLoad.exe");
             // btnClose, in the window's own coordinates
-            Xdo("search --sync --name ^Form1$ windowactivate --sync");
-            System.Threading.Thread.Sleep(1000);
-            Xdo("search --name ^Form1$ mousemove --window %1 244 189 click 1");
-            WaitFor(() => tool.HasExited, "the tool to end");
+            Ended(tool, "mousemove --window " + LoginWindow(before) + " 244 189 click 1", "the tool to end");
         }
 
         [Fact]
@@ -141,8 +166,9 @@ namespace Tests
             string db = Path.Combine(dir, "PosData", "Down.pos");
             // a row from before, which mode "0" wipes before the download
             Query(db, "CREATE TABLE bi_t_item_info (item_no, item_name, item_clsno, sale_price, PRIMARY KEY (item_no)); INSERT INTO bi_t_item_info VALUES (@p0, @p1, @p2, @p3)", "JUNK", "", "", 0);
+            string before = Xdo("search --name ^Form1$", false);
             Process tool = Start(dir, "mono", "MILELOR.Cloud.DownLoad.exe");
-            Xdo("search --sync --name ^Form1$ windowactivate --sync");
+            LoginWindow(before);
             System.Threading.Thread.Sleep(1000); // until the window takes keys
             Xdo("type --delay 40 1001");
             Xdo("key Return");

@@ -71,13 +71,12 @@ namespace Tests
         /// </summary>
         private static void Ended(Process tool, string input, string what)
         {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!tool.HasExited)
+            WaitFor(() =>
             {
-                Assert.True(watch.ElapsedMilliseconds < 20000, "timed out waiting for " + what);
-                Xdo(input, false);
-                tool.WaitForExit(1000);
-            }
+                if (!tool.HasExited)
+                    Xdo(input, false);
+                return tool.WaitForExit(1000);
+            }, what, 20000);
         }
 
         /// <summary>

@@ -60,8 +60,7 @@ namespace MILELOR.Cloud.DownLoad
             System.Windows.Forms.Application.ExitThread();
             System.Windows.Forms.Application.Exit();
             Program.Application_ApplicationExit(null, null);
-            Process p = System.Diagnostics.Process.GetCurrentProcess();
-            p.Kill();
+            Process.GetCurrentProcess().Kill();
         }
 
         private void FrmLogin_Load(object sender, EventArgs e)
@@ -74,7 +73,6 @@ namespace MILELOR.Cloud.DownLoad
             //加载是否连上外网
             SysPara.Net = PosProxy.TestNet();
             bizUserInfo = new BizSysOper();
-            txtstoreId.Focus();
             txtstoreId.Focus();
             labmsg.SetText("");
             InitializeData();
@@ -203,7 +201,6 @@ namespace MILELOR.Cloud.DownLoad
                     {
                         try
                         {
-                            char keyStr = sText.FirstOrDefault();
                             InputHelper.KeyDown(sText);
                         }
                         catch
@@ -284,11 +281,7 @@ namespace MILELOR.Cloud.DownLoad
                     // The wait image is shown before the thread starts and is hidden again only on
                     // the failure paths in Login or through ShowMsg.
                     picWait.SetControlVisible(true);
-                    ThreadStart threadStart = () =>
-                    {
-                        Login();
-                    };
-                    Thread thread = new Thread(threadStart);
+                    Thread thread = new Thread(Login);
                     thread.IsBackground = false;
                     // STA is needed because Login opens FrmDownBigData with ShowDialog on this
                     // thread.
@@ -413,7 +406,6 @@ namespace MILELOR.Cloud.DownLoad
                 {
                     picWait.SetControlVisible(false);
                     sResult = userInfo.sErrCode;
-                    picWait.SetControlVisible(false);
                     // For error code 1005 the server message is shown on its own; every other code
                     // is shown with the message.
                     if (sResult == "1005")

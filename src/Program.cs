@@ -25,9 +25,7 @@ namespace MILELOR.Cloud.DownLoad
 
             appMutex = new Mutex(true, "MILELOR.Cloud.DownLoad", out bnew);
 
-            bool bAllowRun = bnew;
-
-            if (!bAllowRun)
+            if (!bnew)
             {
                 appMutex.Close();
                 appMutex = null;

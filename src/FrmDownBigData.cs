@@ -86,7 +86,7 @@ namespace MILELOR.Cloud.DownLoad
                     Result resultType = bizdowndata.GetBigData(prgDown, Model.SysPara.svrAddr, Model.SysPara.Key, Model.SysPara.softid.ToStringEx(), zipType, logintime, downType, downValid, pageSize, maxPage);
                     // Images are fetched even when the data download failed, because resultType is
                     // checked only afterwards.
-                    Result resultImg = bizdowndata.GetImgData(prgDown, Model.SysPara.svrAddr, Model.SysPara.Key, Model.SysPara.softid.ToStringEx(), zipType);
+                    bizdowndata.GetImgData(prgDown, Model.SysPara.svrAddr, Model.SysPara.Key, Model.SysPara.softid.ToStringEx(), zipType);
 
                     if (downValid == "1" && resultType.bResult)
                     {
@@ -96,7 +96,7 @@ namespace MILELOR.Cloud.DownLoad
                         {
                             softid = 0,
                             sys_value = "0",
-                            sys_id = "down_valid"
+                            sys_id = MILELOR.Cloud.POS.Model.Static.SysIds.down_valid
                         });
                     }
                     // The message, the dialog result and Close run on the UI thread. BeginInvoke

@@ -46,7 +46,7 @@ namespace MILELOR.Cloud.DownLoad
             SetStyle(ControlStyles.SupportsTransparentBackColor, true);//if the control must be treated as a transparent control  
             SetStyle(ControlStyles.UserPaint, true);//当 AllPaintingInWmPaint与UserPaint同时为true时，控件将自动地实现绘图工作。 此时，您无需处理Paint 事件即可直接绘制。  
 
-            // Decides which keypad click handler RegButton attaches, and how win10_KeyDown
+            // Decides which keypad click handler RegButton attaches, and how SendKey
             // delivers keys.
             isWin10 = UtilityWindows.IsWindows10();
             Log.DownLoadLog(string.Format("本系统是否是win10或以上：{0}", isWin10));
@@ -110,23 +110,23 @@ namespace MILELOR.Cloud.DownLoad
             {
                 if (isWin10)
                 {
-                    item.Click += Login_Click;
+                    item.Click += KeypadWin10_Click;
                 }
                 else
                 {
-                    item.Click += FrmLogin_Click;
+                    item.Click += Keypad_Click;
                 }
                
             }
         }
 
-        private void Login_Click(object sender, EventArgs e)
+        private void KeypadWin10_Click(object sender, EventArgs e)
         {
             var sendtext = ((Bntex)sender).Tag.ToStringEx();
-            win10_KeyDown(sendtext, isWin10);
+            SendKey(sendtext, isWin10);
         }
 
-        private void FrmLogin_Click(object sender, EventArgs e)
+        private void Keypad_Click(object sender, EventArgs e)
         {
             var sendtext = ((Bntex)sender).Tag.ToStringEx();
             // Off Windows 10 the keystroke is sent from a pool thread instead of the click
@@ -134,11 +134,11 @@ namespace MILELOR.Cloud.DownLoad
             // thread.
             Task.Factory.StartNew(() =>
             {
-                win10_KeyDown(sendtext, isWin10);
+                SendKey(sendtext, isWin10);
             });
         }
 
-        public void win10_KeyDown(string sText, bool isWin10 = false)
+        public void SendKey(string sText, bool isWin10 = false)
         {
             try
             {

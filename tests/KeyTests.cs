@@ -16,15 +16,15 @@ namespace Tests
             TextBox storeId = Get<TextBox>(form, "txtstoreId");
             WaitFor(() => form.ContainsFocus && storeId.Focused, "focus in the store ID box");
 
-            form.win10_KeyDown("7", true);
+            form.SendKey("7", true);
             WaitFor(() => storeId.Text == "7", "7 by key press");
-            form.win10_KeyDown("A", true);
+            form.SendKey("A", true);
             WaitFor(() => storeId.Text == "7A", "A with shift");
-            form.win10_KeyDown("del", true);
+            form.SendKey("del", true);
             WaitFor(() => storeId.Text == "7", "backspace by key press");
-            form.win10_KeyDown("8", false);
+            form.SendKey("8", false);
             WaitFor(() => storeId.Text == "78", "8 by InputHelper");
-            form.win10_KeyDown("del", false);
+            form.SendKey("del", false);
             WaitFor(() => storeId.Text == "7", "backspace by InputHelper");
             // a click on the keypad's 1, through the handler that RegButton attached
             Bntex one = Get<Bntex>(form, "bntex8");

@@ -25,7 +25,7 @@ namespace MILELOR.Cloud.DownLoad
         /// <summary>
         /// Assigned in FrmLogin_Load; it is not read anywhere in this file.
         /// </summary>
-        private BizSysOper bizUserInfo = null;
+        private BizSysOper bizSysOper = null;
         InputSimulator sim = new InputSimulator();
         bool isWin10 = false;
         #endregion
@@ -72,7 +72,7 @@ namespace MILELOR.Cloud.DownLoad
             GetAppSetting();
             //加载是否连上外网
             SysPara.Net = PosProxy.TestNet();
-            bizUserInfo = new BizSysOper();
+            bizSysOper = new BizSysOper();
             txtstoreId.Focus();
             labmsg.SetText("");
             InitializeData();
@@ -172,8 +172,8 @@ namespace MILELOR.Cloud.DownLoad
                                 // The Caps Lock state is read on every press so that
                                 // ToVirtualKeyCode can return a key plus modifier for letters that
                                 // need one.
-                                bool capslook = InputHelper.IsCapsLook();
-                                List<VirtualKeyCode> arrkeys = sText.ToVirtualKeyCode(capslook);
+                                bool capsLock = InputHelper.IsCapsLook();
+                                List<VirtualKeyCode> arrkeys = sText.ToVirtualKeyCode(capsLock);
                                 // Only one or two codes are handled: one is a plain press, two is
                                 // treated as modifier plus key; any other count sends nothing.
                                 if (arrkeys?.Count > 0)
@@ -332,13 +332,13 @@ namespace MILELOR.Cloud.DownLoad
                 BizSysOper busi = new BizSysOper();
                 Log.DownLoadLog("开始登录...");
                 ShowMsg("开始登录...", true);
-                LoginUserResult userInfo = busi.Login(args);
+                LoginUserResult loginResult = busi.Login(args);
                 //验证成功后，保持登陆人信息
-                if (userInfo.bResult)
+                if (loginResult.bResult)
                 {
                     // Login-wide parameters are set before anything is saved, because the branch
                     // record below reads SysPara.softid and SysPara.BranchNo.
-                    ParamHelper.SetParamAfterLogin(userInfo, args);
+                    ParamHelper.SetParamAfterLogin(loginResult, args);
                     //record the use infomation  
                     BizSysParam.SaveValue(new Sys_systemParam() { is_disp = "1", sys_value = txtstoreId.Text, sys_id = SysParams.StoreId.ToStringEx() });
                     // The raw box text is saved, so a later InitializeData puts back exactly what
@@ -405,16 +405,16 @@ namespace MILELOR.Cloud.DownLoad
                 else
                 {
                     picWait.SetControlVisible(false);
-                    sResult = userInfo.sErrCode;
+                    sResult = loginResult.sErrCode;
                     // For error code 1005 the server message is shown on its own; every other code
                     // is shown with the message.
                     if (sResult == "1005")
                     {
-                        ShowMsg(userInfo.errMsg);
+                        ShowMsg(loginResult.errMsg);
                     }
                     else
                     {
-                        ShowMsg(userInfo.errMsg + ",错误代码:" + sResult);
+                        ShowMsg(loginResult.errMsg + ",错误代码:" + sResult);
                     }
                 }
             }
@@ -439,9 +439,9 @@ namespace MILELOR.Cloud.DownLoad
             bool result = false;
             try
             {
-                BizUpgrade tookUpgrade = new BizUpgrade();
+                BizUpgrade bizUpgrade = new BizUpgrade();
                 //升级辅助程序
-                tookUpgrade.UpdataDown();
+                bizUpgrade.UpdataDown();
                 result = true;
             }
             catch (Exception ex)

@@ -14,7 +14,8 @@ namespace Tests
             FrmLogin form = Show(() => new FrmLogin());
             Ui(form, form.Activate);
             TextBox storeId = Get<TextBox>(form, "txtstoreId");
-            WaitFor(() => form.ContainsFocus && storeId.Focused, "focus in the store ID box");
+            // the keys go to the active window, which may still be another test's login window
+            WaitFor(() => Form.ActiveForm == form && form.ContainsFocus && storeId.Focused, "focus in the store ID box");
 
             form.SendKey("7", true);
             WaitFor(() => storeId.Text == "7", "7 by key press");
